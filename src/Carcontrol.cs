@@ -281,11 +281,8 @@ public class Carcontrol : MonoBehaviour {
 
             dummycars1[0].SetActive(true);
 
-            // Assigning constraints replaces the earlier value instead of combining with it. After
-            // these two lines only FreezePositionY is in force. Both flags together would need the
-            // values combined with a bitwise OR.
             dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
+            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
 
 
             // Stage 7 keeps the distance and height left on the camera from whatever set them
@@ -310,7 +307,7 @@ public class Carcontrol : MonoBehaviour {
             Parkingmarkpoints[6].SetActive(false);
             Parkingmarkpoints[7].SetActive(true);
             dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
+            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
 
 
             GameObject.FindWithTag("MainCamera").GetComponent<RCC_Camera>().SetPlayerCar(cars[6]);

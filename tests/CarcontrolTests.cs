@@ -100,4 +100,13 @@ public class CarcontrolTests
 
         Assert.Equal(before, ExampleScene.Describe());
     }
+
+    [Fact]
+    public void Stage7FreezesDummycars1AlongXAndY()
+    {
+        Carcontrol control = Play(7);
+
+        Assert.Equal(RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionY,
+            control.dummycars1[1].GetComponent<Rigidbody>().constraints);
+    }
 }
