@@ -138,9 +138,9 @@ namespace UnityEngine
 
         public static void Start()
         {
-            foreach (GameObject o in objects.ToArray())
+            foreach (GameObject o in objects.FindAll(o => o.activeSelf))
                 foreach (Component component in o.components.ToArray())
-                    if (o.activeSelf && component is MonoBehaviour script && script.enabled)
+                    if (component is MonoBehaviour script && script.enabled)
                         script.GetType().GetMethod("Start", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(script, null);
         }
 
