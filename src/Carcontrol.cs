@@ -114,7 +114,7 @@ public class Carcontrol : MonoBehaviour {
             cars[2].SetActive(true);
             // Clearing the tag drops cars[0] from any tag-based lookups, while cars[1] becomes the
             // driven car.
-            cars[0].gameObject.tag = "Untagged";
+            cars[0].tag = "Untagged";
             cars[0].transform.position = carposition[0].position;
             cars[0].transform.rotation = carposition[0].rotation;
             // Turning off gravity and making the body kinematic freezes cars[0] at carposition[0].
@@ -281,8 +281,8 @@ public class Carcontrol : MonoBehaviour {
 
             dummycars1[0].SetActive(true);
 
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
+            dummycars1[1].GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
+            dummycars1[1].GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
 
 
             // Stage 7 keeps the distance and height left on the camera from whatever set them
@@ -306,8 +306,8 @@ public class Carcontrol : MonoBehaviour {
             Trailer2.GetComponent<Rigidbody>().isKinematic = true;
             Parkingmarkpoints[6].SetActive(false);
             Parkingmarkpoints[7].SetActive(true);
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
-            dummycars1[1].gameObject.GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
+            dummycars1[1].GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionX;
+            dummycars1[1].GetComponent<Rigidbody>().constraints |= RigidbodyConstraints.FreezePositionY;
 
 
             GameObject.FindWithTag("MainCamera").GetComponent<RCC_Camera>().SetPlayerCar(cars[6]);
