@@ -90,7 +90,7 @@ public class Carcontrol : MonoBehaviour {
         {
             City2.SetActive(false);
             //Player Car
-            arrow = (cars[0].transform.Find("Arrow")).gameObject;
+            arrow = cars[0].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             Trailer1.SetActive(true);
             Car_cam_switch.SetActive(true);
@@ -104,7 +104,7 @@ public class Carcontrol : MonoBehaviour {
         {
             City2.SetActive(false);
             //Player Car
-            arrow = (cars[1].transform.Find("Arrow")).gameObject;
+            arrow = cars[1].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
            
             cars[0].SetActive(true);
@@ -145,7 +145,7 @@ public class Carcontrol : MonoBehaviour {
             //Player Car
             Trailer1.GetComponent<RCC_CarControllerV3>().canControl = true;
             Trailer1.GetComponent<Rigidbody>().isKinematic = false;
-            arrow = (Trailer1.transform.Find("Arrow")).gameObject;
+            arrow = Trailer1.transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
            
             cars[1].SetActive(true);
@@ -178,7 +178,7 @@ public class Carcontrol : MonoBehaviour {
         {
             City2.SetActive(false);
             //Player Car
-            arrow = (cars[1].transform.Find("Arrow1")).gameObject;
+            arrow = cars[1].transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             cars[0].SetActive(true);
             cars[0].transform.position = carposition[0].position;
@@ -212,7 +212,7 @@ public class Carcontrol : MonoBehaviour {
         {
             City2.SetActive(false);
             //Player Car
-            arrow = (cars[0].transform.Find("Arrow1")).gameObject;
+            arrow = cars[0].transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             cars[2].SetActive(true);
             Car_cam_switch.SetActive(true);
@@ -237,7 +237,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 6)
         {
             //Player Car
-            arrow = (Plane1.transform.Find("Arrow")).gameObject;
+            arrow = Plane1.transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             Plane.SetActive(false);
             Plane2.SetActive(false);
@@ -269,7 +269,7 @@ public class Carcontrol : MonoBehaviour {
             Parkingmarkpoints[6].SetActive(true);
 
             //Player Car
-            arrow = (cars[5].transform.Find("Arrow")).gameObject;
+            arrow = cars[5].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             Plane.SetActive(true);
             Trailer2.SetActive(true);
@@ -292,7 +292,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 8)
         {
             //Player Car
-            arrow = (cars[6].transform.Find("Arrow")).gameObject;
+            arrow = cars[6].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             // dummycars entries are stage props that are only shown or hidden, never driven. Stage
             // 8 also turns on its own marker 7 and turns off marker 6 from the previous stage.
@@ -320,7 +320,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 9)
         {
             //Player Car
-            arrow = (Trailer2.transform.Find("Arrow")).gameObject;
+            arrow = Trailer2.transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             Plane2.SetActive(true);
             Trailer2.SetActive(true);
@@ -339,7 +339,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 10)
         {
             //Player Car
-            arrow = (cars[9].transform.Find("Arrow")).gameObject;
+            arrow = cars[9].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             cars[8].SetActive(true);
             cars[9].SetActive(true);
@@ -355,7 +355,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 11)
         {
             //Player Car
-            arrow = (cars[10].transform.Find("Arrow3")).gameObject;
+            arrow = cars[10].transform.Find("Arrow3").gameObject;
             arrow.SetActive(true);
             cars[2].SetActive(false);
             cars[9].SetActive(false);
@@ -371,7 +371,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 12)
         {
             //Player Car
-            arrow = (cars[10].transform.Find("Arrow1")).gameObject;
+            arrow = cars[10].transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             cars[8].SetActive(true);
             cars[10].SetActive(true);
@@ -400,7 +400,7 @@ public class Carcontrol : MonoBehaviour {
             cars[8].transform.position = carposition[6].position;
             cars[8].transform.rotation = carposition[6].rotation;
 
-            arrow = (cars[9].transform.Find("Arrow1")).gameObject;
+            arrow = cars[9].transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
 
             Parkingmarkpoints[12].SetActive(true);
@@ -412,7 +412,7 @@ public class Carcontrol : MonoBehaviour {
 
             Carlifter2.SetActive(false);
             //Player Car
-            arrow = (Trailer2.transform.Find("Arrow1")).gameObject;
+            arrow = Trailer2.transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             dummycars[3].SetActive(true);
             dummycars[4].SetActive(true);
@@ -433,7 +433,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 15)
         {
             //Player Car
-            arrow = (cars[9].transform.Find("Arrow2")).gameObject;
+            arrow = cars[9].transform.Find("Arrow2").gameObject;
             arrow.SetActive(true);
             cars[9].SetActive(true);
             cars[14].SetActive(true);
@@ -456,7 +456,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 16)
         {
             //Player Car
-            arrow = (cars[14].transform.Find("Arrow")).gameObject;
+            arrow = cars[14].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             cars[14].SetActive(true);
 
@@ -475,7 +475,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 17)
         {
             //Player Car
-            arrow = (Plane1.transform.Find("Arrow1")).gameObject;
+            arrow = Plane1.transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             Trailer2.SetActive(false);
             dummycars[1].SetActive(false);
@@ -508,7 +508,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 18)
         {
             //Player Car
-            arrow = (cars[12].transform.Find("Arrow")).gameObject;
+            arrow = cars[12].transform.Find("Arrow").gameObject;
             arrow.SetActive(true);
             cars[12].transform.position = carposition[12].position;
             cars[12].transform.rotation = carposition[12].rotation;
@@ -528,7 +528,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 19)
         {
             //Player Car
-            arrow = (cars[13].transform.Find("Arrow1")).gameObject;
+            arrow = cars[13].transform.Find("Arrow1").gameObject;
             arrow.SetActive(true);
             cars[13].transform.position = carposition[14].position;
             cars[13].transform.rotation = carposition[14].rotation;
@@ -549,7 +549,7 @@ public class Carcontrol : MonoBehaviour {
         else if (PlayerPrefs.GetInt("CurrentLevel") == 20)
         {
             //Player Car
-            arrow = (Trailer1.transform.Find("Arrow2")).gameObject;
+            arrow = Trailer1.transform.Find("Arrow2").gameObject;
             arrow.SetActive(true);
             dummycars[5].SetActive(true);
             dummycars[6].SetActive(true);
